@@ -38,12 +38,10 @@ public class LensFlareVignetting : MonoBehaviour
 				}
 		
 		
-				// The depth is dropped, so a flare behind the camera can still land inside the
-				// screen rectangle and count as visible.
-				Vector2 p = camera.WorldToScreenPoint (lensFlare.transform.position);
+				Vector3 p = camera.WorldToScreenPoint (lensFlare.transform.position);
 		
 				if (0 <= p.x && p.x <= Screen.width &&
-						0 <= p.y && p.y <= Screen.height) {
+						0 <= p.y && p.y <= Screen.height && 0 < p.z) {
 						EnableLensFlare ();
 						isLensFlare = true;
 				} else {
